@@ -126,7 +126,15 @@ namespace VelneRa.Common.Library.Enumerators
             throw new ArgumentException("Not found.", aDescription);
         }
 
-        public static T GetByValue<T>(int aValue, bool aThrowException = true) where T : IConvertible
+        public static string GetDescription<T>(this T e) where T : IConvertible
+        {
+            // The member's [Description] text, or its name where it has none, as GetByDescription
+            // matches.
+            string lName = e.ToString(CultureInfo.InvariantCulture);
+            return e.GetType().GetField(lName)?.GetCustomAttribute<DescriptionAttribute>()?.Description ?? lName;
+        }
+
+        public static T GetByValue<T>(this int aValue, bool aThrowException = true) where T : IConvertible
         {
             // This is the first member in GetValues order whose value matches. When none matches,
             // FirstOrDefault gives default(T), which for an enum is the zero value even when no

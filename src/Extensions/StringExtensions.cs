@@ -335,6 +335,11 @@ public static class StringExtensions
         return string.IsNullOrWhiteSpace(aString?.Trim());
     }
 
+    public static Guid ToGuid(this string aString)
+    {
+        return Guid.TryParse(aString, out Guid lGuid) ? lGuid : Guid.Empty;
+    }
+
     public static bool IsNumeric(this string aString)
     {
         return int.TryParse(aString, out var _);
