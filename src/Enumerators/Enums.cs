@@ -461,19 +461,18 @@ namespace VelneRa.Common.Library.Enumerators
 
             public NodeAttribute(object aParent)
             {
-                // The parent is held as a dynamic value, so member access on it is resolved at run
-                // time through Microsoft.CSharp.
+                // The parent is held as given and read back by Parent<T>.
                 ParentValue = aParent;
             }
 
             public bool IsRoot()
             {
-                return !ParentValue.IsNull();
+                return ParentValue is null;
             }
 
             public T Parent<T>() where T : IConvertible
             {
-                return ParentValue.Value;
+                return (T)(object)ParentValue;
             }
         }
 

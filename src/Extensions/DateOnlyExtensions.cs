@@ -138,9 +138,9 @@ public static class DateOnlyExtensions
 	/// <returns></returns>
 	public static IEnumerable<DateOnly> GetDatesBetween(this DateOnly from, DateOnly to, bool aSort = false)
 	{
-		// Reversed bounds are swapped, but aSort is dropped on that path.
+		// Reversed bounds are swapped, keeping aSort.
 		if (from > to)
-			return GetDatesBetween(to, from);
+			return GetDatesBetween(to, from, aSort);
 
 		// Counts calendar months inclusive: 2024-01-15 to 2024-03-20 gives 39*... i.e. (to months)
 		// minus (from months minus one) = 3.

@@ -163,9 +163,9 @@ public static class DateTimeExtensions
 	/// <returns></returns>
 	public static IEnumerable<DateTime> GetDatesBetween(this DateTime from, DateTime to, bool aSort = false)
 	{
-		// Reversed bounds are swapped, but aSort is dropped on that path.
+		// Reversed bounds are swapped, keeping aSort.
 		if (from > to)
-			return GetDatesBetween(to, from);
+			return GetDatesBetween(to, from, aSort);
 
 		// Counts calendar months inclusive of both ends, e.g. January to March of one year gives
 		// 3.
