@@ -63,9 +63,9 @@ public static class ObjectExtensions
             if (lCurrentKeys.Count == lOtherKeys.Count)
             {
                 // Each key of the current object must also resolve to a public property on the
-                // current object's runtime type.
+                // other object's runtime type.
                 foreach (var item in lCurrentKeys)
-                    if (!aCurrent.HasProperty(item))
+                    if (!aOther.HasProperty(item))
                         return false;
             }
             else return false;

@@ -1088,10 +1088,8 @@ public static class StringExtensions
 
     public static double EqualityFrom(this string aFirst, string aSecond)
     {
-        // When either string is empty the method returns the other string's length, not a 0..1
-        // score. So EqualityFrom("", "abc") gives 3 while EqualityFrom("abc", "abd") gives 0.67.
-        if (aFirst.Length == 0) return aSecond.Length;
-        if (aSecond.Length == 0) return aFirst.Length;
+        // With one string empty the similarity is 0, and two empty strings are equal (1).
+        if (aFirst.Length == 0 || aSecond.Length == 0) return aFirst.Length == aSecond.Length ? 1 : 0;
 
         // Current row and previous row of distances
         var vCurrentRow = 1;

@@ -1,0 +1,87 @@
+using System.Text;
+using VelneRa.Common.Library.Extensions;
+
+namespace VelneRa.Common.Library.Tests;
+
+public class Note
+{
+	public string Title { get; set; }
+}
+
+public class StreamsAndAssemblyTests
+{
+	private static MemoryStream Text(string aText) => new(Encoding.UTF8.GetBytes(aText));
+
+	[Fact]
+	public void Bytes_Base64_Reset_And_Md5()
+	{
+		using MemoryStream lStream = Text("hello");
+		lStream.Position = 3;
+		Assert.Equal("hello"u8.ToArray(), lStream.ToBytes());
+		Assert.Equal(3, lStream.Position);
+		Assert.Equal("aGVsbG8=", lStream.ToBase64());
+		Assert.Equal(0, lStream.Reset().Position);
+		Assert.Equal("XUFAKrxLKna5cZ2REBfFkg==", lStream.GetMD5Hash());
+	}
+
+	[Fact]
+	public void Pdf_Check_And_Exact_Reads()
+	{
+		Assert.True(Text("%PDF-1.7").IsValidPDF());
+		Assert.False(Text("<html>").IsValidPDF());
+		Assert.Throws<EndOfStreamException>(() => Text("%P").IsValidPDF());
+		Assert.Equal("abc"u8.ToArray(), Text("abcdef").ReadExactly(3));
+	}
+
+	[Fact]
+	public void Csv_Reading_With_Headers_And_Quoted_Commas()
+	{
+		IList<string[]> lRows = Text("a;b\n1;2\n3;4").ReadCSVToTheEnd(true, "A;B", aKeepHeader: true);
+		Assert.Equal([["A", "B"], ["1", "2"], ["3", "4"]], lRows);
+		Assert.Equal([["1", "2"]], Text("a;b\n1;2").ReadCSVToTheEnd(true, "a;b"));
+		Assert.Equal([["X", "Y"], ["1", "2"]], Text("1;2").ReadCSVToTheEnd(aExpectedHeader: "X;Y", aInsertHeader: true));
+		Assert.Throws<Exception>(() => Text("a;c\n1;2").ReadCSVToTheEnd(true, "a;b"));
+		Assert.Equal([["1", "\"x,y\"", "2"]], Text("1,\"x,y\",2").ReadCSVToTheEnd(aSeparator: ','));
+	}
+
+	[Fact]
+	public void Xml_Text_Content_And_Long_Reads()
+	{
+		Assert.Equal("Hi", Text("<Note><Title>Hi</Title></Note>").XMLDeserialize<Note>()!.Title);
+
+		using MemoryStream lStream = Text("content");
+		Assert.Equal("content", lStream.GetStreamStrContent());
+		Assert.Equal(0, lStream.Position);
+		Assert.Equal(string.Empty, ((Stream)null).GetStreamStrContent(true));
+
+		byte[] lBytes = Enumerable.Range(0, 5000).Select(i => (byte)i).ToArray();
+		Assert.Equal(lBytes, new MemoryStream(lBytes).BytesReadToEnd());
+	}
+
+	[Fact]
+	public void SecureString_Round_Trip()
+	{
+		Assert.Equal("s3cret", "s3cret".ToSecureString().ToStr());
+	}
+
+	[Fact]
+	public void Embedded_Resources_Certificates_And_Linker_Time()
+	{
+		System.Reflection.Assembly lAssembly = typeof(StreamsAndAssemblyTests).Assembly;
+		Assert.Equal("Embedded sample text.", lAssembly.GetEmbeddedResourceContent("sample.txt"));
+		Assert.Equal(string.Empty, lAssembly.GetEmbeddedResourceContent("missing.txt", true));
+		Assert.Throws<InvalidOperationException>(() => lAssembly.GetEmbeddedResourceContent("missing.txt"));
+		using (Stream lStream = lAssembly.GetEmbeddedResourceStream("Resources/sample.txt"))
+			Assert.Equal("Embedded sample text.", lStream.GetStreamStrContent());
+
+		using var lCertificate = lAssembly.GetEmbeddedX509Certificate("Resources/test", "secret");
+		Assert.Equal("CN=velnera-test", lCertificate.Subject);
+		Assert.True(lCertificate.HasPrivateKey);
+		Assert.Null(lAssembly.GetEmbeddedX509Certificate("Resources/none", "secret"));
+		using (Stream lPfx = lAssembly.GetEmbeddedResourceStream("test.pfx"))
+			Assert.Equal(lCertificate.Thumbprint, lPfx.ReadCertificate("secret").Thumbprint);
+
+		DateTime lLinked = typeof(Util).Assembly.GetLinkerTime(TimeZoneInfo.Utc);
+		Assert.InRange(lLinked, DateTime.UtcNow.AddDays(-1), DateTime.UtcNow.AddMinutes(1));
+	}
+}
