@@ -14,14 +14,14 @@ namespace VelneRa.Common.Library
         }
 
         /// <summary>
-        /// When aRemember is true, no expiry is set, so the browser treats it as a session cookie.
+        /// When aRemember is false, no expiry is set, so the browser treats it as a session cookie.
         /// </summary>
         public void Add(string aKey, string aValue, bool aRemember = true)
         {
             CookieOptions option = new CookieOptions();
             option.IsEssential = true;
 
-            if(!aRemember) 
+            if(aRemember) 
             {
                 option.Expires = DateTime.Now.AddDays(1);
                 // Browsers give Max-Age precedence over Expires, so the 14-day MaxAge decides the
