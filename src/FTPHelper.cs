@@ -11,6 +11,12 @@ namespace VelneRa.Common.Library
         private readonly string _User;
         private readonly string _Password;
 
+        static FTPHelper()
+        {
+            // NormalizeText's "Cyrillic" code page is not built into .NET; this provider serves it.
+            Encoding.RegisterProvider(CodePagesEncodingProvider.Instance);
+        }
+
         public FTPHelper(string aHost, string aUser, string aPassword)
         {
             _Host = aHost;
@@ -29,7 +35,7 @@ namespace VelneRa.Common.Library
         }
         
         private string NormalizeText(string aText) {
-            // Needs a code-page provider registered on .NET Core, or GetEncoding throws. Non-ASCII
+            // The code page comes from the provider registered in the static constructor. Non-ASCII
             // bytes decode to '?', so "a.txt" stays unchanged but accented names lose letters.
             return Encoding.ASCII.GetString(Encoding.GetEncoding("Cyrillic").GetBytes(aText));
         }
@@ -108,7 +114,7 @@ namespace VelneRa.Common.Library
 
         public long GetFileSize(string aFileName)
         {
-            FtpWebRequest request = CreateFtpWebRequest(aFileName);
+            FtpWebRequest request = CreateFtpWebRequest("/" + aFileName);
             request.Method = WebRequestMethods.Ftp.GetFileSize;
 
             using (FtpWebResponse response = (FtpWebResponse)request.GetResponse())
