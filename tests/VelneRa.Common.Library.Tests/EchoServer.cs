@@ -17,15 +17,22 @@ public sealed class EchoServer : IDisposable
 
 	public EchoServer()
 	{
+		Url = $"http://127.0.0.1:{FreePort()}/";
+		_Listener.Prefixes.Add(Url);
+		_Listener.Start();
+		_ = Task.Run(Serve);
+	}
+
+	/// <summary>
+	/// A port on 127.0.0.1 that nothing listens on now.
+	/// </summary>
+	public static int FreePort()
+	{
 		TcpListener lProbe = new(IPAddress.Loopback, 0);
 		lProbe.Start();
 		int lPort = ((IPEndPoint)lProbe.LocalEndpoint).Port;
 		lProbe.Stop();
-
-		Url = $"http://127.0.0.1:{lPort}/";
-		_Listener.Prefixes.Add(Url);
-		_Listener.Start();
-		_ = Task.Run(Serve);
+		return lPort;
 	}
 
 	private async Task Serve()

@@ -23,10 +23,7 @@ public sealed class FtpServerFixture : IDisposable
 
 	public FtpServerFixture()
 	{
-		TcpListener lProbe = new(IPAddress.Loopback, 0);
-		lProbe.Start();
-		Port = ((IPEndPoint)lProbe.LocalEndpoint).Port;
-		lProbe.Stop();
+		Port = EchoServer.FreePort();
 
 		const string lBinaryFirst = "import pyftpdlib.__main__ as m, pyftpdlib.handlers as h; "
 			+ "h.FTPHandler.on_connect = lambda self: setattr(self, '_current_type', 'i'); m.main()";
