@@ -29,7 +29,7 @@ public static class HttpCall
     public static async Task<T> SendAsync<T>(this HttpClient aClient, HttpMethod aVerb, string aEndpoint, IDictionary<string, string>? aHeaders = default, dynamic? aObject = default, Enums.ContentType aContenType = Enums.ContentType.Json) where T : class
     {
         // The reply headers are discarded; use SendKeepHeadersAsync when they are needed.
-        Tuple<T, Dictionary<string, string>> result = await SendKeepHeadersAsync<T>(aClient, aVerb, aEndpoint, aHeaders, aObject, aContenType);
+        Tuple<T, Dictionary<string, string>> result = await SendKeepHeadersAsync<T>(aClient, aVerb, aEndpoint, aHeaders, (object?)aObject, aContenType);
         return result.Item1;
     }
     

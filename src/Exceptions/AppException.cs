@@ -30,6 +30,11 @@ public class AppException : Exception
     /// Optional list of error messages.
     /// </summary>
     public IEnumerable<string> Messages { get; private set; } = [];
+
+    /// <summary>
+    /// Error messages joined by a space.
+    /// </summary>
+    public override string Message => string.Join(" ", Messages);
     
     /// <summary>
     /// Generic constructor (will set it to Internal Server Error).

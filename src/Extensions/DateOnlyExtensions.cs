@@ -222,7 +222,7 @@ public static class DateOnlyExtensions
 	/// Parses with the given culture, pt-BR by default, so "13/01/2024" is valid there but not in
 	/// en-US.
 	/// </summary>
-	public static bool IsValidDateTime(this string dateTime, Enums.CultureName aCultureName = Enums.CultureName.pt_BR)
+	public static bool IsValidDateTime(string dateTime, Enums.CultureName aCultureName = Enums.CultureName.pt_BR)
 	{
 		return DateOnly.TryParse(dateTime, aCultureName.ToCultureInfo(), DateTimeStyles.None, out var _);
 	}
@@ -233,7 +233,7 @@ public static class DateOnlyExtensions
 	/// <param name="dateTime"></param>
 	/// <returns></returns>
 	/// <exception cref="FormatException"></exception>
-	public static DateTime ToDateTime_ptBR(this string dateTime) => ToDateTime(dateTime, Enums.CultureName.pt_BR);
+	public static DateTime ToDateTime_ptBR(string dateTime) => ToDateTime(dateTime, Enums.CultureName.pt_BR);
 
 	/// <summary>
 	/// Convert a string that contains a date in en-US format (MM/dd/yyyy) to DateTime. In Head, just use string.ToDateTime_enUS().
@@ -241,7 +241,7 @@ public static class DateOnlyExtensions
 	/// <param name="dateTime"></param>
 	/// <returns></returns>
 	/// <exception cref="FormatException"></exception>
-	public static DateTime ToDateTime_enUS(this string dateTime) => ToDateTime(dateTime, Enums.CultureName.en_US);
+	public static DateTime ToDateTime_enUS(string dateTime) => ToDateTime(dateTime, Enums.CultureName.en_US);
 
 	/// <summary>
 	/// Convert a string that contains a date in pt-BR format (dd/MM/yyyy) or in en-US format (MM/dd/yyyy) to DateTime. In Head, just use string.ToDateTime().
@@ -249,6 +249,6 @@ public static class DateOnlyExtensions
 	/// <param name="dateTime"></param>
 	/// <returns></returns>
 	/// <exception cref="FormatException"></exception>
-	public static DateTime ToDateTime(this string dateTime, Enums.CultureName aCultureName = Enums.CultureName.pt_BR) =>
+	public static DateTime ToDateTime(string dateTime, Enums.CultureName aCultureName = Enums.CultureName.pt_BR) =>
 		Convert.ToDateTime(dateTime, aCultureName.ToCultureInfo());
 }

@@ -12,7 +12,7 @@ public static class TimeSpanExtensions
     /// <returns>Human-readable string: "Xh Ym".</returns>
     public static string ToReadableFormat(this TimeSpan aTimeSpan)
     {
-        int hours   = aTimeSpan.Hours;
+        int hours   = (int)aTimeSpan.TotalHours;
         int minutes = aTimeSpan.Minutes;
         
         return $"{hours}h {minutes}m";

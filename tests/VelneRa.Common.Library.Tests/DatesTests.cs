@@ -78,6 +78,8 @@ public class DatesTests
 		Assert.Equal(new DateTime(2024, 1, 13), DateTimeExtensions.ToDateTime_ptBR("13/01/2024"));
 		Assert.Equal(new DateTime(2024, 1, 12), DateTimeExtensions.ToDateTime_enUS("01/12/2024"));
 		Assert.Throws<FormatException>(() => DateTimeExtensions.ToDateTime_enUS("13/01/2024"));
+		Assert.Equal(new DateTime(2024, 1, 13), "13/01/2024".ToDateTime_ptBR());
+		Assert.False("13/01/2024".IsValidDateTime(CultureName.en_US));
 		Assert.Equal(CultureInfo.GetCultureInfo("pt-BR"), CultureName.pt_BR.ToCultureInfo());
 	}
 
@@ -98,5 +100,6 @@ public class DatesTests
 		Assert.False(((DateOnly?)null).IsBirthday());
 
 		Assert.Equal("2h 30m", new TimeSpan(2, 30, 0).ToReadableFormat());
+		Assert.Equal("26h 5m", new TimeSpan(26, 5, 0).ToReadableFormat());
 	}
 }

@@ -14,6 +14,11 @@ public class HttpCallTests : IDisposable
 		public string Token { get; set; }
 	}
 
+	private class HiddenEcho
+	{
+		public string Method { get; set; }
+	}
+
 	private readonly EchoServer _Server = new();
 	private readonly HttpClient _Client = new();
 
@@ -40,6 +45,13 @@ public class HttpCallTests : IDisposable
 
 		Echo lGet = await _Client.SendAsync<Echo>(HttpMethod.Get, _Server.Url + "items", aObject: new { Ignored = 1 });
 		Assert.Equal(("GET", null, ""), (lGet.Method, lGet.ContentType, lGet.Body));
+	}
+
+	[Fact]
+	public async Task Typed_Send_Fills_A_Reply_Type_The_Caller_Keeps_Private()
+	{
+		HiddenEcho lEcho = await _Client.SendAsync<HiddenEcho>(HttpMethod.Get, _Server.Url + "items");
+		Assert.Equal("GET", lEcho.Method);
 	}
 
 	[Fact]

@@ -58,6 +58,11 @@ public class WebPiecesTests
 		Assert.Equal("application/json", lContext.Response.ContentType);
 		Assert.Equal("\"Boom \\\"quoted\\\"\"", await Body(lContext));
 
+		DefaultHttpContext lNotFound = new();
+		lNotFound.Response.Body = new MemoryStream();
+		await new APIExceptionHandlerMiddleware(_ => throw new NotFoundAppException("Order 7 not found."), NullLogger<APIExceptionHandlerMiddleware>.Instance).Invoke(lNotFound);
+		Assert.Equal((400, "\"Order 7 not found.\""), (lNotFound.Response.StatusCode, await Body(lNotFound)));
+
 		DefaultHttpContext lPassing = new();
 		await new APIExceptionHandlerMiddleware(c => { c.Response.StatusCode = 201; return Task.CompletedTask; }, NullLogger<APIExceptionHandlerMiddleware>.Instance).Invoke(lPassing);
 		Assert.Equal(201, lPassing.Response.StatusCode);
