@@ -101,10 +101,10 @@ public static class HttpCall
     public static async Task<HttpResponseMessage> SendAsync(this HttpClient aClient, HttpMethod aVerb, string aEndpoint, IDictionary<string, string>? aHeaders = default, dynamic? aObject = default, Enums.ContentType aContenType = Enums.ContentType.Json)
     {
         HttpRequestMessage request;
-        // Unlike the typed overload, the body is always JSON-serialized here, even when a form
-        // content type is passed.
         if (aVerb.Equals(HttpMethod.Get) || aObject == null)
             request = new HttpRequestMessage(aVerb, aEndpoint);
+        else if (aContenType == Enums.ContentType.X_WWW_form_UrlEncoded)
+            request = new HttpRequestMessage(aVerb, aEndpoint) { Content = new FormUrlEncodedContent(Util.ObjectToDictionary(aObject)) };
         else
         {
             StringContent content = new StringContent(Util.ObjectToJson(aObject), System.Text.Encoding.UTF8, aContenType.GetDescription());

@@ -33,10 +33,7 @@ public static class BoolExtensions
 
 	public static bool Or(this bool? aBool, params bool?[] aBools)
 	{
-		// A null receiver yields false whatever the other values are.
-		if (!aBool.HasValue)
-			return false;
-		return aBool.Value.Or(aBools);
+		return aBool.IsTrue().Or(aBools);
 	}
 
 	/// <summary>

@@ -152,10 +152,9 @@ public static class DateOnlyExtensions
 			diff -= 1;
 
 		IList<DateOnly> dates = [];
-		// Dates step back from the day after "to" by whole months, oldest first, so each falls on
-		// to's day-of-month plus one.
+		// Dates step back from the first day of to's month by whole months, oldest first.
 		for (int i = diff + 1; i >= 1; i--)
-			dates.Add(to.AddDays(1).AddMonths(0 - i));
+			dates.Add(new DateOnly(to.Year, to.Month, 1).AddMonths(1 - i));
 
 		if (!aSort)
 			return dates;

@@ -177,7 +177,7 @@ public static class DateTimeExtensions
 
 		IList<DateTime> dates = [];
 		for (int i = diff + 1; i >= 1; i--)
-			dates.Add(to.AddSeconds(1).AddMonths(0 - i));
+			dates.Add(new DateTime(to.Year, to.Month, 1).AddMonths(1 - i));
 
 		if (!aSort)
 			return dates.Select(r => r.Date);

@@ -98,11 +98,6 @@ public static class StringExtensions
             throw new ArgumentException("Unexpected color format.");
         }
 
-        // The percent is inverted before the range check, so the accepted input is also 0..100. A
-        // value of 100 keeps the color unchanged, and 0 moves every channel all the way to 255
-        // (white).
-        aLightenPercent = 100 - aLightenPercent;
-
         if (!aLightenPercent.IsBetween(0, 100))
         {
             throw new ArgumentException("Unexpected lighten percent.");
@@ -129,10 +124,6 @@ public static class StringExtensions
         {
             throw new ArgumentException("Unexpected color format");
         }
-
-        // The percent is inverted as in LightenColor: 100 leaves the color unchanged and 0 yields
-        // black.
-        aDarkenPercent = 100 - aDarkenPercent;
 
         if (!aDarkenPercent.IsBetween(0, 100))
         {
@@ -870,9 +861,7 @@ public static class StringExtensions
 
     public static string GetSearchTextForStartsWithAny(this string aString)
     {
-        // OnlyAlphanumeric without aKeepSpaces deletes every space, so the input becomes a single
-        // term before the wildcard is added.
-        var vResult = aString.OnlyAlphanumeric()
+        var vResult = aString.RemoveDiacritics().OnlyAlphanumeric(aKeepSpaces: true)
                         .SplitSearchText()
                         .Select(st => string.Format("{0}*", st));
 
@@ -881,7 +870,7 @@ public static class StringExtensions
 
     public static string GetSearchTextForEndsWithAny(this string aString)
     {
-        var vResult = aString.OnlyAlphanumeric()
+        var vResult = aString.RemoveDiacritics().OnlyAlphanumeric(aKeepSpaces: true)
                         .SplitSearchText()
                         .Select(st => string.Format("*{0}", st));
 
@@ -890,7 +879,7 @@ public static class StringExtensions
 
     public static string GetSearchTextForAny(this string aString)
     {
-        var vResult = aString.OnlyAlphanumeric()
+        var vResult = aString.RemoveDiacritics().OnlyAlphanumeric(aKeepSpaces: true)
                         .SplitSearchText()
                         .Select(st => string.Format("*{0}*", st));
 

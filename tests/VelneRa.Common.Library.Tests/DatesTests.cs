@@ -58,6 +58,10 @@ public class DatesTests
 		Assert.Equal([lDays[2], lDays[0], lDays[1]], lDayTo.GetDatesBetween(lDayFrom, true));
 		Assert.Equal([Month.January, Month.November, Month.December], lDayTo.GetMonthsBetween(lDayFrom, true));
 
+		Assert.Equal([new(2024, 1, 1), new(2024, 2, 1), new DateTime(2024, 3, 1)], new DateTime(2024, 1, 10).GetDatesBetween(new DateTime(2024, 3, 20)));
+		Assert.Equal([Month.January, Month.February, Month.March], new DateTime(2024, 1, 1).GetMonthsBetween(new DateTime(2024, 3, 31)));
+		Assert.Equal([Month.January, Month.February, Month.March], new DateOnly(2024, 1, 10).GetMonthsBetween(new DateOnly(2024, 3, 20)));
+
 		Assert.Equal(Enumerable.Range(1, 29), DateTimeExtensions.GetDaysInMonth(2024, Month.February));
 	}
 

@@ -76,6 +76,10 @@ public class HttpCallTests : IDisposable
 		using HttpResponseMessage lPosted = await _Client.SendAsync(HttpMethod.Put, _Server.Url + "items", new Dictionary<string, string> { ["X-Token"] = "t2" }, new { A = 1 }, ContentType.Xml);
 		Echo lEcho = JsonConvert.DeserializeObject<Echo>(await lPosted.Content.ReadAsStringAsync())!;
 		Assert.Equal(("PUT", "text/xml", "{\"A\":1}", "t2"), (lEcho.Method, lEcho.ContentType, lEcho.Body, lEcho.Token));
+
+		using HttpResponseMessage lForm = await _Client.SendAsync(HttpMethod.Post, _Server.Url + "token", null, new { scope = 2, grant_type = "password" }, ContentType.X_WWW_form_UrlEncoded);
+		lEcho = JsonConvert.DeserializeObject<Echo>(await lForm.Content.ReadAsStringAsync())!;
+		Assert.Equal(("application/x-www-form-urlencoded", "scope=2&grant_type=password"), (lEcho.ContentType, lEcho.Body));
 	}
 
 	[Fact]

@@ -26,17 +26,17 @@ public class ObjectsAndColoursTests
 		Assert.Equal("#336699", "#336699".ApplyColorSaturation(100));
 		Assert.Equal("#BF4040", "#FF0000".ApplyColorSaturation(50));
 
-		Assert.Equal("#FFFFFF", "#646464".LightenColor(0));
-		Assert.Equal("#646464", "#646464".LightenColor(100));
-		Assert.Equal("#B1B1B1", "#646464".LightenColor(50));
-		Assert.Equal("#000000", "#C8C8C8".DarkenColor(0));
-		Assert.Equal("#C8C8C8", "#C8C8C8".DarkenColor(100));
-		Assert.Equal("#969696", "#C8C8C8".DarkenColor(75));
+		Assert.Equal("#3366CC", "#3366CC".LightenColor(0));
+		Assert.Equal("#FFFFFF", "#3366CC".LightenColor(100));
+		Assert.Equal("#99B2E5", "#3366CC".LightenColor(50));
+		Assert.Equal("#3366CC", "#3366CC".DarkenColor(0));
+		Assert.Equal("#000000", "#3366CC".DarkenColor(100));
+		Assert.Equal("#193366", "#3366CC".DarkenColor(50));
 
 		Assert.Throws<ArgumentException>(() => "red".ApplyColorSaturation(50));
 		Assert.Throws<ArgumentException>(() => "#FF0000".ApplyColorSaturation(101));
-		Assert.Throws<ArgumentException>(() => "#FF0000".LightenColor(-1));
-		Assert.Throws<ArgumentException>(() => "#FF0000".DarkenColor(101));
+		Assert.Throws<ArgumentException>(() => "#FF0000".LightenColor(-10));
+		Assert.Throws<ArgumentException>(() => "#FF0000".DarkenColor(150));
 		Assert.Throws<ArgumentException>(() => "red".DarkenColor(50));
 	}
 

@@ -16,7 +16,8 @@ public class SmallHelpersTests
 
 		Assert.True(false.Or(null, true));
 		Assert.False(false.Or(null, false));
-		Assert.False(((bool?)null).Or(true));
+		Assert.True(((bool?)null).Or(true));
+		Assert.False(((bool?)null).Or(false, null));
 		Assert.True(true.And(null, true));
 		Assert.False(true.And(true, false));
 		Assert.False(((bool?)null).And(true));

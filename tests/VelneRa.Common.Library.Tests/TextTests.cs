@@ -14,9 +14,10 @@ public class TextTests
 		Assert.Equal("SAO JOAO 1.5", "São-João, 1.5!".SimplifyString());
 		Assert.Equal(string.Empty, ((string)null).SimplifyString());
 		Assert.Equal("PECA 10W40", "Peça 10W 40".GetSearchText());
-		Assert.Equal("JOAOSILVA*", "Joao Silva".GetSearchTextForStartsWithAny());
-		Assert.Equal("*JOAOSILVA", "Joao Silva".GetSearchTextForEndsWithAny());
-		Assert.Equal("*JOAOSILVA*", "Joao Silva".GetSearchTextForAny());
+		Assert.Equal("JOAO* SILVA*", "Joao Silva".GetSearchTextForStartsWithAny());
+		Assert.Equal("*JOAO *SILVA", "Joao Silva".GetSearchTextForEndsWithAny());
+		Assert.Equal("*JOAO* *SILVA*", "Joao Silva".GetSearchTextForAny());
+		Assert.Equal("ACAO*", "ação".GetSearchTextForStartsWithAny());
 		Assert.Empty("  ".SplitSearchText());
 	}
 
