@@ -26,6 +26,9 @@ public static class APIUtil
         // Only the query is cut here; a '#' fragment stays in the result.
         string lPath = aUri.Contains("?") ? aUri.Substring(0, aUri.IndexOf("?")) : aUri;
         int lStart = lPath.Contains("://") ? lPath.IndexOf('/', lPath.IndexOf("://") + 3) : lPath.IndexOf('/');
+        // An address with no path is its root, and a text with no slash is already relative.
+        if (lStart < 0)
+            return lPath.Contains("://") ? "/" : lPath;
 
         return lPath.Substring(lStart, lPath.Length - lStart);
     }

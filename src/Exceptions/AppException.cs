@@ -87,7 +87,7 @@ public class AppException : Exception
     /// <returns>The current exception instance.</returns>
     public AppException AddMessage(params string[] aMessages)
     {
-        Messages = aMessages.Where(m => m.IsSomething());
+        Messages = Messages.Concat(aMessages.Where(m => m.IsSomething()));
         return this;
     }
 }

@@ -37,6 +37,7 @@ public class WebPiecesTests
 		Assert.Equal(HttpStatusCode.InternalServerError, lGeneric.Status);
 		Assert.Equal(["first", "second", "InternalServerError."], lGeneric.Messages);
 		Assert.Equal(3, lGeneric.ErrorCount);
+		Assert.Equal(["first", "second", "InternalServerError.", "third"], lGeneric.AddMessage("third", "").Messages);
 		Assert.Empty(new AppException(HttpStatusCode.Gone).Messages);
 		Assert.Equal(["only"], new NotFoundAppException("only", "").Messages);
 
@@ -150,5 +151,7 @@ public class WebPiecesTests
 
 		Assert.Equal("/api/items/3", APIUtil.GetRelativePath("http://127.0.0.1:8080/api/items/3?x=1"));
 		Assert.Equal("/api/items", APIUtil.GetRelativePath("/api/items?x=1"));
+		Assert.Equal("/", APIUtil.GetRelativePath("http://127.0.0.1:8080?x=1"));
+		Assert.Equal("items", APIUtil.GetRelativePath("items"));
 	}
 }
