@@ -12,14 +12,14 @@ public static class StreamExtensions
     {
         long? aPositionToRestore = null;
 
-        // Reads from position 0 whatever the current position is, then restores the caller's
-        // position afterwards.
+        // A seekable stream is read from position 0 whatever the current position is, then the
+        // caller's position is restored afterwards. Any other stream is read from where it stands.
         if (aStream != null && aStream.CanSeek)
         {
             aPositionToRestore = aStream.Position;
             aStream.Position = 0;
         }
-        else
+        else if (aStream == null)
         {
             byte[] lEmptyBytes = new byte[64];
             Array.Clear(lEmptyBytes, 0, lEmptyBytes.Length);
@@ -114,8 +114,10 @@ public static class StreamExtensions
                         else if (aKeepHeader)
                             CsvContent.Add(lHeader.Split(aSeparator));
 
-                        // The header check runs only on the first pass of the loop.
+                        // The header check runs only on the first pass of the loop, and the loop
+                        // then checks for the end again before reading a row.
                         aHasHeader = false;
+                        continue;
                     }
 
                     string lRow = reader.ReadLine();

@@ -473,7 +473,8 @@ public static class StringExtensions
 
     /// <summary>
     /// Matching is a case-insensitive prefix test on the dotted path. An entry "item" therefore
-    /// also matches "items" and "itemCount".
+    /// also matches "items" and "itemCount". A path leading to an included entry, such as "address"
+    /// for "address.city", is not skipped either.
     /// </summary>
     private static bool ShouldSkip(string path, HashSet<string> excluded, HashSet<string>? included)
     {
@@ -481,9 +482,11 @@ public static class StringExtensions
         if (excluded.Any(p => path.StartsWith(p, StringComparison.OrdinalIgnoreCase)))
             return true;
 
-        // If inclusion list exists, skip anything NOT included
+        // If inclusion list exists, skip anything NOT included nor leading to an included path
         if (included != null &&
-            !included.Any(p => path.StartsWith(p, StringComparison.OrdinalIgnoreCase)))
+            !included.Any(p => path.StartsWith(p, StringComparison.OrdinalIgnoreCase) ||
+                               p.StartsWith(path + ".", StringComparison.OrdinalIgnoreCase) ||
+                               p.StartsWith(path + "[", StringComparison.OrdinalIgnoreCase)))
             return true;
 
         return false;

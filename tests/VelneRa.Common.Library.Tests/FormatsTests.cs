@@ -79,6 +79,7 @@ public class FormatsTests
 		Assert.Equal("name: AnaMaria | address.city: Rio | items[0].id: 1 | items[1].id: 2", lJson.Flatten());
 		Assert.Equal("name: AnaMaria; items[0].id: 1; items[1].id: 2", lJson.Flatten("; ", excludedFields: ["address"]));
 		Assert.Equal("address.city: Rio", lJson.Flatten(includedFields: ["address"]));
+		Assert.Equal("address.city: Rio | items[1].id: 2", lJson.Flatten(includedFields: ["address.city", "items[1].id"]));
 
 		Assert.Equal("{\"a\":[1,2]}", "{ \"a\" : [ 1, 2 ] }".MinifyJson());
 		Assert.Equal("{\n  \"a\": 1\n}", "{\"a\":1}".PrettifyJson().ReplaceLineEndings("\n"));

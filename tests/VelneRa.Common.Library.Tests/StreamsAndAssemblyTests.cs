@@ -22,6 +22,9 @@ public class StreamsAndAssemblyTests
 		Assert.Equal("aGVsbG8=", lStream.ToBase64());
 		Assert.Equal(0, lStream.Reset().Position);
 		Assert.Equal("XUFAKrxLKna5cZ2REBfFkg==", lStream.GetMD5Hash());
+
+		using var lUnseekable = new System.Security.Cryptography.CryptoStream(Text("aGVsbG8="), new System.Security.Cryptography.FromBase64Transform(), System.Security.Cryptography.CryptoStreamMode.Read);
+		Assert.Equal("hello"u8.ToArray(), lUnseekable.ToBytes());
 	}
 
 	[Fact]
@@ -39,6 +42,7 @@ public class StreamsAndAssemblyTests
 		IList<string[]> lRows = Text("a;b\n1;2\n3;4").ReadCSVToTheEnd(true, "A;B", aKeepHeader: true);
 		Assert.Equal([["A", "B"], ["1", "2"], ["3", "4"]], lRows);
 		Assert.Equal([["1", "2"]], Text("a;b\n1;2").ReadCSVToTheEnd(true, "a;b"));
+		Assert.Equal([["A", "B"]], Text("a;b").ReadCSVToTheEnd(true, "a;b", aKeepHeader: true));
 		Assert.Equal([["X", "Y"], ["1", "2"]], Text("1;2").ReadCSVToTheEnd(aExpectedHeader: "X;Y", aInsertHeader: true));
 		Assert.Throws<Exception>(() => Text("a;c\n1;2").ReadCSVToTheEnd(true, "a;b"));
 		Assert.Equal([["1", "\"x,y\"", "2"]], Text("1,\"x,y\",2").ReadCSVToTheEnd(aSeparator: ','));
