@@ -137,9 +137,11 @@ namespace VelneRa.Common.Library.Enumerators
         public static T GetByValue<T>(this int aValue, bool aThrowException = true) where T : IConvertible
         {
             // This is the first member in GetValues order whose value matches. When none matches,
-            // FirstOrDefault gives default(T), which for an enum is the zero value even when no
-            // member is defined as 0. Callers cannot tell "not found" apart from a real zero
-            // member.
+            // it throws, or with aThrowException false FirstOrDefault gives default(T), which for
+            // an enum is the zero value even when no member is defined as 0.
+            if (aThrowException && !ValueExists<T>(aValue))
+                throw new ArgumentException("Not found.", nameof(aValue));
+
             var lValue = Enum.GetValues(typeof(T)).Cast<T>().FirstOrDefault(a => a.ToInt32(CultureInfo.InvariantCulture) == aValue);
             return lValue;
         }
@@ -147,7 +149,7 @@ namespace VelneRa.Common.Library.Enumerators
         public static bool ValueExists<T>(int aValue) where T : IConvertible
         {
             // This compares by underlying number only, so it agrees with GetByValue. When this
-            // returns false, GetByValue returns the zero value.
+            // returns false, GetByValue throws, or returns the zero value when told not to throw.
             return Enum.GetValues(typeof(T)).Cast<T>().Any(a => a.ToInt32(CultureInfo.InvariantCulture) == aValue);
         }
 
@@ -307,8 +309,7 @@ namespace VelneRa.Common.Library.Enumerators
         public static T GetRootParent<T>(this T aChild) where T : IConvertible
         {
             // The value produced from the child's number and the span is looked up with
-            // GetByValue. When no member has that value, the result is default(T), the zero value,
-            // and it is not an exception.
+            // GetByValue, which throws when no member has that value.
             return GetByValue<T>(aChild.GetValue().GetMinorRelevantNumber(GetSpan(aChild)));
         }
 
@@ -704,7 +705,7 @@ namespace VelneRa.Common.Library.Enumerators
 
         /// <summary>
         /// The value equals the day of the month, 1 to 31. No member is 0, so
-        /// GetByValue&lt;Day&gt;(0) returns an undefined zero value.
+        /// GetByValue&lt;Day&gt;(0) throws, or returns an undefined zero value when told not to throw.
         /// </summary>
         public enum Day
         {
@@ -853,7 +854,7 @@ namespace VelneRa.Common.Library.Enumerators
 
             /// <summary>
             /// February's days stop at 229. Any value from 230 to 299 has no member, so GetByValue
-            /// returns the zero value for it.
+            /// throws for it.
             /// </summary>
             [Node]
             [Description("Fevereiro")]
@@ -2294,17 +2295,17 @@ namespace VelneRa.Common.Library.Enumerators
             [Description("Samoa")]
             WS = 243,
             [Description("World Wide")]
-            WW = 99,
+            WW = 244,
             [Description("Yemen")]
-            YE = 100,
+            YE = 245,
             [Description("Mayotte")]
-            YT = 101,
+            YT = 246,
             [Description("South Africa")]
-            ZA = 102,
+            ZA = 247,
             [Description("Zambia")]
-            ZM = 103,
+            ZM = 248,
             [Description("Zimbabwe")]
-            ZW = 104
+            ZW = 249
         }
 
         public enum Gender

@@ -26,7 +26,10 @@ public class EnumsTests
 	public void Lookups_By_Value_Value_String_And_Description()
 	{
 		Assert.Equal(CRUDOperation.Delete, 3.GetByValue<CRUDOperation>());
-		Assert.Equal(CRUDOperation.Create, 99.GetByValue<CRUDOperation>());
+		Assert.Throws<ArgumentException>(() => 99.GetByValue<CRUDOperation>());
+		Assert.Equal(CRUDOperation.Create, 99.GetByValue<CRUDOperation>(false));
+		Assert.Equal(Enum.GetNames<Country>().Length, Enum.GetValues<Country>().Distinct().Count());
+		Assert.Equal("Hungary", 99.GetByValue<Country>().GetDescription());
 		Assert.Equal(CRUDOperation.RemoveImport, GetByValueString<CRUDOperation>(" removeimport "));
 		Assert.Throws<ArgumentException>(() => GetByValueString<CRUDOperation>("Nothing"));
 
