@@ -114,7 +114,7 @@ namespace VelneRa.Common.Library
 
         public long GetFileSize(string aFileName)
         {
-            FtpWebRequest request = CreateFtpWebRequest("/" + aFileName);
+            FtpWebRequest request = CreateFtpWebRequest("/" + NormalizeText(aFileName));
             request.Method = WebRequestMethods.Ftp.GetFileSize;
 
             using (FtpWebResponse response = (FtpWebResponse)request.GetResponse())
@@ -123,7 +123,7 @@ namespace VelneRa.Common.Library
 
         public void DeleteFile(string aFileName)
         {
-            FtpWebRequest request = CreateFtpWebRequest("/" + aFileName);
+            FtpWebRequest request = CreateFtpWebRequest("/" + NormalizeText(aFileName));
             request.Method = WebRequestMethods.Ftp.DeleteFile;
             using (request.GetResponse()) { }
         }

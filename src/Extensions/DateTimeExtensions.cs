@@ -249,20 +249,22 @@ public static class DateTimeExtensions
 	}
 
 	/// <summary>
-	/// Convert DateTime to Timestamp in seconds
+	/// Convert DateTime to Timestamp in seconds. A local time is taken to UTC first; other kinds are
+	/// read as UTC.
 	/// </summary>
 	/// <param name="aDateTime">DateTime object</param>
 	/// <returns></returns>
 	public static long ToTimestampSeconds(this DateTime aDateTime) =>
-		(long)aDateTime.Subtract(DateTime.UnixEpoch).TotalSeconds;
+		(long)(aDateTime.Kind == DateTimeKind.Local ? aDateTime.ToUniversalTime() : aDateTime).Subtract(DateTime.UnixEpoch).TotalSeconds;
 
 	/// <summary>
-	/// Convert DateTime to Timestamp in miliseconds
+	/// Convert DateTime to Timestamp in miliseconds. A local time is taken to UTC first; other kinds are
+	/// read as UTC.
 	/// </summary>
 	/// <param name="aDateTime">DateTime object</param>
 	/// <returns></returns>
 	public static long ToTimestampMiliseconds(this DateTime aDateTime) =>
-		(long)aDateTime.Subtract(DateTime.UnixEpoch).TotalMilliseconds;
+		(long)(aDateTime.Kind == DateTimeKind.Local ? aDateTime.ToUniversalTime() : aDateTime).Subtract(DateTime.UnixEpoch).TotalMilliseconds;
 
 	/// <summary>
 	/// Truncates DateTime to the specified TimeSpan precision.

@@ -4,6 +4,19 @@ using static VelneRa.Common.Library.Enumerators.Enums;
 
 namespace VelneRa.Common.Library.Tests;
 
+/// <summary>
+/// The tests run in a time zone other than UTC, so that a local time's offset shows on any machine.
+/// </summary>
+internal static class LocalTimeZone
+{
+	[System.Runtime.CompilerServices.ModuleInitializer]
+	internal static void Set()
+	{
+		Environment.SetEnvironmentVariable("TZ", "America/Sao_Paulo");
+		TimeZoneInfo.ClearCachedData();
+	}
+}
+
 public class DatesTests
 {
 	[Fact]
@@ -93,6 +106,8 @@ public class DatesTests
 		DateTime lMoment = DateTime.UnixEpoch.AddSeconds(90).AddMilliseconds(250);
 		Assert.Equal(90, lMoment.ToTimestampSeconds());
 		Assert.Equal(90250, lMoment.ToTimestampMiliseconds());
+		Assert.Equal(90, lMoment.ToLocalTime().ToTimestampSeconds());
+		Assert.Equal(90250, lMoment.ToLocalTime().ToTimestampMiliseconds());
 
 		DateTime lTime = new(2024, 5, 6, 12, 34, 56, 789);
 		Assert.Equal(new DateTime(2024, 5, 6, 12, 34, 56), lTime.Truncate(TimeSpan.FromSeconds(1)));

@@ -76,8 +76,12 @@ public class FTPHelperTests(FtpServerFixture aServer) : IClassFixture<FtpServerF
 		Assert.Equal(5, lFtp.GetFileSize("a.txt"));
 		Assert.Equal(Encoding.UTF8.GetByteCount("dados do mês"), lFtp.GetFileSize("relatorio.txt"));
 
+		Assert.Equal(Encoding.UTF8.GetByteCount("dados do mês"), lFtp.GetFileSize("relatório.txt"));
+
 		lFtp.DeleteFile("a.txt");
 		Assert.Equal(["relatorio.txt"], lFtp.FilesList());
+		lFtp.DeleteFile("relatório.txt");
+		Assert.Empty(lFtp.FilesList());
 	}
 
 	[Fact]
