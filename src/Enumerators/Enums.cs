@@ -354,7 +354,7 @@ namespace VelneRa.Common.Library.Enumerators
             return aChild.GetValue() / GetSpan(aParent) == aParent.GetValue();
         }
 
-        private static int GetSpan<T>(this T a) where T : IConvertible
+        private static int GetSpan<T>(this T aEnum) where T : IConvertible
         {
             // The type T must carry StructuredAttribute. If it does not, element zero of the empty
             // attribute array is read and an exception is thrown, so the -1 fallback is never

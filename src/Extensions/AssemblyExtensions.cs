@@ -63,12 +63,12 @@ public static class AssemblyExtensions
 		// Offset 60 of a PE file holds the PE header offset; the linker timestamp sits 8 bytes
 		// after it as Unix seconds.
 		int peHeaderOffset = BitConverter.ToInt32(buffer, 60);
-		int linkerTimestampOffset = BitConverter.ToInt32(buffer, peHeaderOffset + 8);
+		int linkerTimestamp = BitConverter.ToInt32(buffer, peHeaderOffset + 8);
 
 		DateTime baseDate = new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc);
-		DateTime localTime = baseDate.AddSeconds(linkerTimestampOffset);
+		DateTime linkTimeUtc = baseDate.AddSeconds(linkerTimestamp);
 
 		TimeZoneInfo tz = target ?? TimeZoneInfo.Local;
-		return TimeZoneInfo.ConvertTimeFromUtc(localTime, tz);
+		return TimeZoneInfo.ConvertTimeFromUtc(linkTimeUtc, tz);
 	}
 }

@@ -10,13 +10,13 @@ public static class StreamExtensions
 
     public static byte[] ToBytes(this Stream aStream)
     {
-        long? aPositionToRestore = null;
+        long? lPositionToRestore = null;
 
         // A seekable stream is read from position 0 whatever the current position is, then the
         // caller's position is restored afterwards. Any other stream is read from where it stands.
         if (aStream != null && aStream.CanSeek)
         {
-            aPositionToRestore = aStream.Position;
+            lPositionToRestore = aStream.Position;
             aStream.Position = 0;
         }
         else if (aStream == null)
@@ -36,7 +36,7 @@ public static class StreamExtensions
         finally
         {
             if (aStream.CanSeek)
-                aStream.Position = aPositionToRestore.Value;
+                aStream.Position = lPositionToRestore.Value;
         }
     }
 

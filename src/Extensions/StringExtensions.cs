@@ -667,11 +667,11 @@ public static class StringExtensions
         var vMatches = vRegex.Matches(aLine);
 
         var vIndex = 0;
-        IList<string> iiStr = new List<string>();
+        IList<string> vQuotedStrings = new List<string>();
         foreach (Match item in vMatches)
         {
             var vStrFrom = item.ToString();
-            iiStr.Add(vStrFrom);
+            vQuotedStrings.Add(vStrFrom);
 
             // Each earlier replacement changed the builder's length, so the match index from the
             // unmodified line is shifted by the accumulated difference. For example, a 7-character
@@ -688,7 +688,7 @@ public static class StringExtensions
         vStrBuilder.Replace(",", aCommaTo);
 
         vIndex = 0;
-        foreach (var item in iiStr)
+        foreach (var item in vQuotedStrings)
         {
             // Placeholders are restored in the same order they were created. Inside quoted spans,
             // any existing occurrence of aCommaTo becomes "|" so it cannot be read as a separator.

@@ -76,9 +76,9 @@ public sealed class Stopwatch : ConcurrentDictionary<int, Chronometer>, IDisposa
 	/// </summary>
 	public Chronometer Flush(int aToken)
 	{
-		Chronometer token = Get(aToken);
-		TryRemove(token.Token, out _);
-		return token;
+		Chronometer chrono = Get(aToken);
+		TryRemove(chrono.Token, out _);
+		return chrono;
 	}
 
 	public void GarbageCollector()
