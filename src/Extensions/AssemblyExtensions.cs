@@ -58,15 +58,14 @@ public static class AssemblyExtensions
 
 		byte[] buffer = new byte[2048];
 		using (FileStream stream = new FileStream(filePath, FileMode.Open, FileAccess.Read))
-		{ stream.Read(buffer, 0, 2048); }
+		{ stream.Read(buffer, 0, buffer.Length); }
 
 		// Offset 60 of a PE file holds the PE header offset; the linker timestamp sits 8 bytes
 		// after it as Unix seconds.
 		int peHeaderOffset = BitConverter.ToInt32(buffer, 60);
 		int linkerTimestamp = BitConverter.ToInt32(buffer, peHeaderOffset + 8);
 
-		DateTime baseDate = new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc);
-		DateTime linkTimeUtc = baseDate.AddSeconds(linkerTimestamp);
+		DateTime linkTimeUtc = DateTime.UnixEpoch.AddSeconds(linkerTimestamp);
 
 		TimeZoneInfo tz = target ?? TimeZoneInfo.Local;
 		return TimeZoneInfo.ConvertTimeFromUtc(linkTimeUtc, tz);

@@ -1,3 +1,4 @@
+using Microsoft.AspNetCore.Http;
 using Microsoft.AspNetCore.Mvc;
 using Microsoft.AspNetCore.Mvc.Filters;
 
@@ -11,7 +12,7 @@ public class ModelStateValidationActionFilter : ActionFilterAttribute
 	{
 		if (!context.ModelState.IsValid)
 		{
-			context.HttpContext.Response.StatusCode = 422;
+			context.HttpContext.Response.StatusCode = StatusCodes.Status422UnprocessableEntity;
 			context.Result = new UnprocessableEntityObjectResult(context.ModelState);
 		}
 		base.OnActionExecuting(context);
