@@ -68,9 +68,7 @@ namespace VelneRa.Common.Library.Enumerators
             {
                 throw new InvalidOperationException();
             }
-            // The inner list already holds the values in GetValues order, so ToList makes one more
-            // copy in the same order.
-            return (new List<T>((IEnumerable<T>)Enum.GetValues(lType))).ToList();
+            return new List<T>((IEnumerable<T>)Enum.GetValues(lType));
         }
 
         public static T GetByValueString<T>(string aValueString) where T : IConvertible

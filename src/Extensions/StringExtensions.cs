@@ -778,7 +778,7 @@ public static class StringExtensions
 
     public static Stream ToStream(this string aString)
     {
-        return new MemoryStream(Encoding.UTF8.GetBytes(aString)); ;
+        return new MemoryStream(Encoding.UTF8.GetBytes(aString));
     }
 
     #region TRIM_AND_REMOVING
@@ -859,7 +859,7 @@ public static class StringExtensions
         if (!aString.IsSomething())
             return Array.Empty<string>();
 
-        return aString?.Split(" "); ;
+        return aString?.Split(" ");
     }
 
     public static string GetSearchTextForStartsWithAny(this string aString)
