@@ -1,4 +1,3 @@
-using System.Text;
 using VelneRa.Common.Library.Extensions;
 
 namespace VelneRa.Common.Library.Tests;
@@ -10,12 +9,10 @@ public class Note
 
 public class StreamsAndAssemblyTests
 {
-	private static MemoryStream Text(string aText) => new(Encoding.UTF8.GetBytes(aText));
-
 	[Fact]
 	public void Bytes_Base64_Reset_And_Md5()
 	{
-		using MemoryStream lStream = Text("hello");
+		using Stream lStream = "hello".ToStream();
 		lStream.Position = 3;
 		Assert.Equal("hello"u8.ToArray(), lStream.ToBytes());
 		Assert.Equal(3, lStream.Position);
@@ -23,37 +20,37 @@ public class StreamsAndAssemblyTests
 		Assert.Equal(0, lStream.Reset().Position);
 		Assert.Equal("XUFAKrxLKna5cZ2REBfFkg==", lStream.GetMD5Hash());
 
-		using var lUnseekable = new System.Security.Cryptography.CryptoStream(Text("aGVsbG8="), new System.Security.Cryptography.FromBase64Transform(), System.Security.Cryptography.CryptoStreamMode.Read);
+		using var lUnseekable = new System.Security.Cryptography.CryptoStream("aGVsbG8=".ToStream(), new System.Security.Cryptography.FromBase64Transform(), System.Security.Cryptography.CryptoStreamMode.Read);
 		Assert.Equal("hello"u8.ToArray(), lUnseekable.ToBytes());
 	}
 
 	[Fact]
 	public void Pdf_Check_And_Exact_Reads()
 	{
-		Assert.True(Text("%PDF-1.7").IsValidPDF());
-		Assert.False(Text("<html>").IsValidPDF());
-		Assert.Throws<EndOfStreamException>(() => Text("%P").IsValidPDF());
-		Assert.Equal("abc"u8.ToArray(), Text("abcdef").ReadExactly(3));
+		Assert.True("%PDF-1.7".ToStream().IsValidPDF());
+		Assert.False("<html>".ToStream().IsValidPDF());
+		Assert.Throws<EndOfStreamException>(() => "%P".ToStream().IsValidPDF());
+		Assert.Equal("abc"u8.ToArray(), "abcdef".ToStream().ReadExactly(3));
 	}
 
 	[Fact]
 	public void Csv_Reading_With_Headers_And_Quoted_Commas()
 	{
-		IList<string[]> lRows = Text("a;b\n1;2\n3;4").ReadCSVToTheEnd(true, "A;B", aKeepHeader: true);
+		IList<string[]> lRows = "a;b\n1;2\n3;4".ToStream().ReadCSVToTheEnd(true, "A;B", aKeepHeader: true);
 		Assert.Equal([["A", "B"], ["1", "2"], ["3", "4"]], lRows);
-		Assert.Equal([["1", "2"]], Text("a;b\n1;2").ReadCSVToTheEnd(true, "a;b"));
-		Assert.Equal([["A", "B"]], Text("a;b").ReadCSVToTheEnd(true, "a;b", aKeepHeader: true));
-		Assert.Equal([["X", "Y"], ["1", "2"]], Text("1;2").ReadCSVToTheEnd(aExpectedHeader: "X;Y", aInsertHeader: true));
-		Assert.Throws<Exception>(() => Text("a;c\n1;2").ReadCSVToTheEnd(true, "a;b"));
-		Assert.Equal([["1", "\"x,y\"", "2"]], Text("1,\"x,y\",2").ReadCSVToTheEnd(aSeparator: ','));
+		Assert.Equal([["1", "2"]], "a;b\n1;2".ToStream().ReadCSVToTheEnd(true, "a;b"));
+		Assert.Equal([["A", "B"]], "a;b".ToStream().ReadCSVToTheEnd(true, "a;b", aKeepHeader: true));
+		Assert.Equal([["X", "Y"], ["1", "2"]], "1;2".ToStream().ReadCSVToTheEnd(aExpectedHeader: "X;Y", aInsertHeader: true));
+		Assert.Throws<Exception>(() => "a;c\n1;2".ToStream().ReadCSVToTheEnd(true, "a;b"));
+		Assert.Equal([["1", "\"x,y\"", "2"]], "1,\"x,y\",2".ToStream().ReadCSVToTheEnd(aSeparator: ','));
 	}
 
 	[Fact]
 	public void Xml_Text_Content_And_Long_Reads()
 	{
-		Assert.Equal("Hi", Text("<Note><Title>Hi</Title></Note>").XMLDeserialize<Note>()!.Title);
+		Assert.Equal("Hi", "<Note><Title>Hi</Title></Note>".ToStream().XMLDeserialize<Note>()!.Title);
 
-		using MemoryStream lStream = Text("content");
+		using Stream lStream = "content".ToStream();
 		Assert.Equal("content", lStream.GetStreamStrContent());
 		Assert.Equal(0, lStream.Position);
 		Assert.Equal(string.Empty, ((Stream)null).GetStreamStrContent(true));
