@@ -9,6 +9,7 @@ using Microsoft.Extensions.Configuration;
 using Microsoft.Extensions.Logging.Abstractions;
 using VelneRa.Common.Library.ApiUtils;
 using VelneRa.Common.Library.Exceptions;
+using VelneRa.Common.Library.Extensions;
 using VelneRa.Common.Library.Extensions.Attributes;
 using VelneRa.Common.Library.Filters;
 using VelneRa.Common.Library.Middlewares;
@@ -17,12 +18,6 @@ namespace VelneRa.Common.Library.Tests;
 
 public class WebPiecesTests
 {
-	private static async Task<string> Body(HttpContext aContext)
-	{
-		aContext.Response.Body.Position = 0;
-		return await new StreamReader(aContext.Response.Body).ReadToEndAsync();
-	}
-
 	[Fact]
 	public void Exceptions_Carry_Status_And_Messages()
 	{
@@ -57,12 +52,12 @@ public class WebPiecesTests
 
 		Assert.Equal(400, lContext.Response.StatusCode);
 		Assert.Equal("application/json", lContext.Response.ContentType);
-		Assert.Equal("\"Boom \\\"quoted\\\"\"", await Body(lContext));
+		Assert.Equal("\"Boom \\\"quoted\\\"\"", lContext.Response.Body.Reset().GetStreamStrContent());
 
 		DefaultHttpContext lNotFound = new();
 		lNotFound.Response.Body = new MemoryStream();
 		await new APIExceptionHandlerMiddleware(_ => throw new NotFoundAppException("Order 7 not found."), NullLogger<APIExceptionHandlerMiddleware>.Instance).Invoke(lNotFound);
-		Assert.Equal((400, "\"Order 7 not found.\""), (lNotFound.Response.StatusCode, await Body(lNotFound)));
+		Assert.Equal((400, "\"Order 7 not found.\""), (lNotFound.Response.StatusCode, lNotFound.Response.Body.Reset().GetStreamStrContent()));
 
 		DefaultHttpContext lPassing = new();
 		await new APIExceptionHandlerMiddleware(c => { c.Response.StatusCode = 201; return Task.CompletedTask; }, NullLogger<APIExceptionHandlerMiddleware>.Instance).Invoke(lPassing);
